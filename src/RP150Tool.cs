@@ -16,12 +16,13 @@ namespace RP150PCTool {
 		// メーカーコード
 		private byte[] PHEAD_IDENTIFIER = { 0x20, 0x11, 0x1E, 0x11, 0x23, 0x1F, 0x1E, 0x19, 0x13, 0x00 };
 
-		private string[]	UserName = new string[201];
-		private string[]	UserPass = new string[201];
+		internal string[]	UserName = new string[201];
+		internal string[]	UserPass = new string[201];
 		private byte[] mac = new byte[6];
 		private byte[] ipad = new byte[6];
 		private string remoteHost = "255.255.255.255";
 		private int remotePort = 10670;
+		private int localPort = 10669;
 
 		private UdpClient ipsrcv;
 		private UdpClient ipssnd;
@@ -112,24 +113,19 @@ namespace RP150PCTool {
 
 		//自動IP設定画面 初期化
 		private void RP_AutoIPWndInit(){
-			// DataGridViewのComboBoxColumn用DataSourceの作成
-			DataTable table = new DataTable("CamNoTable");
-			table.Columns.Add("Display", typeof(string));
-			table.Columns.Add("Value", typeof(int));
-
-			//１行目の空白の表示とValue＝0の設定
-			table.Rows.Add("", 0);
+			// DataGridViewのComboBoxColumnの選択肢の作成
+			// (Mono's combo cells can't map a DataSource's display to its value, so the list holds
+			// the camera numbers themselves.)
+			//１行目は空白
+			Camera_Assign.Items.Add("");
 
 			for(int i = 0; i < 200; i++){
 				string camNo = "C" + (i + 1).ToString("D3");
-				table.Rows.Add(camNo, i + 1);
+				Camera_Assign.Items.Add(camNo);
 			}
-			Camera_Assign.DataSource = table;
-			Camera_Assign.ValueMember = "Value";
-			Camera_Assign.DisplayMember = "Display";
 			// DataGridViewにコンボボックス初期値の設定
 			for(int i = 0; i < 200; i++){
-				dataGridView1.Rows.Add(" ", "00:00:00:00:00:00", "0", ".", "0", ".", "0", ".", "0", "80", 0);
+				dataGridView1.Rows.Add(" ", "00:00:00:00:00:00", "0", ".", "0", ".", "0", ".", "0", "80", "");
 			}
 			dataGridView1.CurrentCell = dataGridView1[10,0];	//DataGridViewの開始カーソル位置
 		}
@@ -187,11 +183,86 @@ namespace RP150PCTool {
 		//自動IP設定画面
 		//NETWORK SEARCHボタンを押したときの画面リストの初期化
 		private void NetworkSearchStart(object sender, EventArgs e){
+			if(!ChkEth){
+				//自身のアダプタと送受信ソケットの準備
+				GetLocalPhysicalAddress(ref mac, ref ipad);
+				remoteHost = Properties.Settings.Default.RemoteHost;
+				ipssnd = new UdpClient();
+				ipssnd.EnableBroadcast = true;
+				ipsrcv = new UdpClient(localPort);
+				ChkEth = true;
+			}
 			// The count is reset before sending so that replies fill the grid from row 0. Rows
 			// from an earlier search are overwritten but not cleared.
 			CamCnt = 0;
 			IPSet_Lookup();
 			ipsrcv.BeginReceive(new AsyncCallback(ReceiveCallback), ipsrcv);
+		}
+
+		//カメラからの応答受信
+		private unsafe void ReceiveCallback(IAsyncResult ar){
+			UdpClient u = (UdpClient)ar.AsyncState;
+			IPEndPoint ep = null;
+			byte[] rcv = u.EndReceive(ar, ref ep);
+			if(rcv.Length >= sizeof(LPIPSET_PACKET_HEADER)){
+				byte[] cmac = new byte[6];
+				byte[] data = new byte[rcv.Length - sizeof(LPIPSET_PACKET_HEADER)];
+				Int16 length;
+				bool ret = true;
+				fixed(byte* p = rcv){
+					LPIPSET_PACKET_HEADER* head = (LPIPSET_PACKET_HEADER*)p;
+					for(int i = 0; i < PHEAD_IDENTIFIER.Length; i++){
+						if(head->bIdentifier[i] != PHEAD_IDENTIFIER[i]){
+							ret = false;
+						}
+					}
+					for(int i = 0; i < 6; i++){
+						cmac[i] = head->bClientMac[i];
+					}
+					length = IPAddress.NetworkToHostOrder(head->wDataLength);
+				}
+				if(ret){
+					Array.Copy(rcv, sizeof(LPIPSET_PACKET_HEADER), data, 0, data.Length);
+					BeginInvoke((MethodInvoker)delegate{ IPSet_RcvInform(data, cmac, length); });
+				}
+			}
+			u.BeginReceive(new AsyncCallback(ReceiveCallback), u);
+		}
+
+		//パケットヘッダ作成
+		private unsafe bool IPSet_MakePacketHeader(ref byte[] sb, Int16 wVer, byte[] bClientMac, Int16 wOP){
+			if(sb.Length < sizeof(LPIPSET_PACKET_HEADER) || ipad.Length < 4){
+				return false;
+			}
+			LPIPSET_PACKET_HEADER head = new LPIPSET_PACKET_HEADER();
+			head.wVer = IPAddress.HostToNetworkOrder(wVer);
+			head.wOP = IPAddress.HostToNetworkOrder(wOP);
+			for(int i = 0; i < 6; i++){
+				head.bClientMac[i] = bClientMac[i];
+				head.bServerMac[i] = mac[i];
+			}
+			for(int i = 0; i < 4; i++){
+				head.bServerIP[i] = ipad[i];
+			}
+			for(int i = 0; i < PHEAD_IDENTIFIER.Length; i++){
+				head.bIdentifier[i] = PHEAD_IDENTIFIER[i];
+			}
+			Marshal.Copy((IntPtr)(&head), sb, 0, sizeof(LPIPSET_PACKET_HEADER));
+			return true;
+		}
+
+		//自動IP設定画面
+		//SAVEボタン：割当てたカメラをシステム設定へ反映して保存する
+		private void AutoIP_Save_Btn_Click(object sender, EventArgs e){
+			for(int i = 0; i < 200; i++){
+				string no = (string)dataGridView1[10, i].Value;
+				if(no != ""){
+					setting.Camera_Set(Int32.Parse(no.Substring(1, 3)) - 1, (string)dataGridView1[0, i].Value, (string)dataGridView1[1, i].Value,
+						(string)dataGridView1[2, i].Value, (string)dataGridView1[4, i].Value,
+						(string)dataGridView1[6, i].Value, (string)dataGridView1[8, i].Value, (string)dataGridView1[9, i].Value);
+				}
+			}
+			setting.Setting_Save_Btn_Click(sender, e);
 		}
 
 		//ArrayListビットパターンの取得
@@ -379,59 +450,8 @@ namespace RP150PCTool {
 			// Leaving a camera entry saves what was typed into the slot that was being shown.
 			// Index 0 means "ALL" and copies the values to every camera slot from 1 to 200.
 			if (SelectNo_Bak != CAM_No.SelectedIndex){
-				if(NewUserName.Text.Length != 0){
-					if(NewUserName.Text.Length < 1 || NewUserName.Text.Length > 32){
-						// Setting SelectedIndex back raises TextChanged again, and mesflag keeps
-						// the error box from being shown twice for that same change.
-						CAM_No.SelectedIndex = SelectNo_Bak;
-						if (!mesflag){
-							MessageBox.Show("Complete the " + "\"New User Name\" field.", "RP150 Tool",
-								MessageBoxButtons.OK, MessageBoxIcon.Error);
-							mesflag = true;
-						}
-						else mesflag = false;
-						return;
-					}
-					// Passwords must be 4 to 32 characters long. The user name check runs only
-					// when the name box is not empty.
-					if(NewPass.Text.Length < 4 || NewPass.Text.Length > 32){
-						CAM_No.SelectedIndex = SelectNo_Bak;
-						if(!mesflag){
-							MessageBox.Show("Complete the " + "\"New Password\" field.", "RP150 Tool",
-								MessageBoxButtons.OK, MessageBoxIcon.Error);
-							mesflag = true;
-						}
-						else mesflag = false;
-						return;
-					}
-					if(ReNewPass.Text.Length < 4 || ReNewPass.Text.Length > 32){
-						CAM_No.SelectedIndex = SelectNo_Bak;
-						if(!mesflag){
-							MessageBox.Show("Complete the " + "\"Retype New Password\" field.", "RP150 Tool",
-								MessageBoxButtons.OK, MessageBoxIcon.Error);
-							mesflag = true;
-						}
-						else mesflag = false;
-						return;
-					}
-					if(NewPass.Text != ReNewPass.Text){
-						CAM_No.SelectedIndex = SelectNo_Bak;
-						if(!mesflag){
-							MessageBox.Show("Password enterd in the \"Retype New Password\" field is incorrect.",
-								"RP150 Tool", MessageBoxButtons.OK, MessageBoxIcon.Error);
-							mesflag = true;
-						}
-						else mesflag = false;
-						return;
-					}
-					UserName[SelectNo_Bak] = NewUserName.Text;
-					UserPass[SelectNo_Bak] = NewPass.Text;
-					if (SelectNo_Bak == 0){
-						for(int j = 1; j < 201; j++){
-							UserName[j] = NewUserName.Text;
-							UserPass[j] = NewPass.Text;
-						}
-					}
+				if(!UserAuth_Store()){
+					return;
 				}
 				if(CAM_No.SelectedIndex == -1){
 					return;
@@ -441,6 +461,89 @@ namespace RP150PCTool {
 				ReNewPass.Text = this.UserPass[CAM_No.SelectedIndex];
 				SelectNo_Bak = CAM_No.SelectedIndex;
 			}
+		}
+
+		//ユーザ認証設定画面
+		//表示中のCAMERAの入力をチェックして保持する（失敗時はfalse）
+		private bool UserAuth_Store(){
+			// Every refused change shows its box: the TextChanged raised by setting SelectedIndex
+			// back finds SelectNo_Bak equal to the index and checks nothing, so it can't show it twice.
+			mesflag = false;
+			if(NewUserName.Text.Length != 0){
+				if(NewUserName.Text.Length < 1 || NewUserName.Text.Length > 32){
+					CAM_No.SelectedIndex = SelectNo_Bak;
+					if (!mesflag){
+						MessageBox.Show("Complete the " + "\"New User Name\" field.", "RP150 Tool",
+							MessageBoxButtons.OK, MessageBoxIcon.Error);
+						mesflag = true;
+					}
+					else mesflag = false;
+					return false;
+				}
+				// Passwords must be 4 to 32 characters long. The user name check runs only
+				// when the name box is not empty.
+				if(NewPass.Text.Length < 4 || NewPass.Text.Length > 32){
+					CAM_No.SelectedIndex = SelectNo_Bak;
+					if(!mesflag){
+						MessageBox.Show("Complete the " + "\"New Password\" field.", "RP150 Tool",
+							MessageBoxButtons.OK, MessageBoxIcon.Error);
+						mesflag = true;
+					}
+					else mesflag = false;
+					return false;
+				}
+				if(ReNewPass.Text.Length < 4 || ReNewPass.Text.Length > 32){
+					CAM_No.SelectedIndex = SelectNo_Bak;
+					if(!mesflag){
+						MessageBox.Show("Complete the " + "\"Retype New Password\" field.", "RP150 Tool",
+							MessageBoxButtons.OK, MessageBoxIcon.Error);
+						mesflag = true;
+					}
+					else mesflag = false;
+					return false;
+				}
+				if(NewPass.Text != ReNewPass.Text){
+					CAM_No.SelectedIndex = SelectNo_Bak;
+					if(!mesflag){
+						MessageBox.Show("Password enterd in the \"Retype New Password\" field is incorrect.",
+							"RP150 Tool", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						mesflag = true;
+					}
+					else mesflag = false;
+					return false;
+				}
+				UserName[SelectNo_Bak] = NewUserName.Text;
+				UserPass[SelectNo_Bak] = NewPass.Text;
+				if (SelectNo_Bak == 0){
+					for(int j = 1; j < 201; j++){
+						UserName[j] = NewUserName.Text;
+						UserPass[j] = NewPass.Text;
+					}
+				}
+			}
+			return true;
+		}
+
+		//ユーザ認証設定画面
+		//SAVEボタン：入力を保持してシステム設定ファイルに保存する
+		private void Auth_Save_Btn_Click(object sender, EventArgs e){
+			if(UserAuth_Store()){
+				setting.Setting_Save_Btn_Click(sender, e);
+			}
+		}
+
+		//ユーザ認証設定画面
+		//LOADボタン：システム設定ファイルを読込む
+		private void Auth_Load_Btn_Click(object sender, EventArgs e){
+			setting.Setting_Load_Btn_Click(sender, e);
+		}
+
+		//ユーザ認証設定画面
+		//表示中のCAMERAの値を表示する（システム設定ファイル読込後）
+		internal void UserAuth_Show(){
+			NewUserName.Text = this.UserName[SelectNo_Bak];
+			NewPass.Text = this.UserPass[SelectNo_Bak];
+			ReNewPass.Text = this.UserPass[SelectNo_Bak];
 		}
 
 		//プリセット名入力画面 初期化
@@ -489,68 +592,29 @@ namespace RP150PCTool {
 				BinaryReader br = new BinaryReader(fs);
 				bool ret = true;
 				try{
-					byte[] data;
-					data= br.ReadBytes(11);
-					// Load rejects the file unless it begins "RP150", then a type byte, "TOOL_P",
-					// a version field, 16 skipped bytes and a fixed 32-bit marker, the same order
-					// Pre_Save_Btn_Click writes them in.
-					if("RP150" != Encoding.ASCII.GetString(data).Substring(0, 5)){
-						ret = false;	//File Format Error
-					}
-					else if(br.ReadByte() == (byte)2){
+					if(!ReadFileHeader(br, "TOOL_P")){
 						ret = false;	//File Format Error
 					}
 					else{
-						data= br.ReadBytes(7);
-						if("TOOL_P" != Encoding.ASCII.GetString(data).Substring(0, 6)){
+						int preName = Marshal.SizeOf(typeof(Preset_Name));
+						// カメラ１台の全データ読込
+						byte[] preNames = new byte[preName];
+						preNames = br.ReadBytes( preName);
+						if(!CheckSum(preNames)){
 							ret = false;	//File Format Error
 						}
 						else{
-							data= br.ReadBytes(8);
-							if("0000000" != Encoding.ASCII.GetString(data).Substring(0, 7)){
-								ret = false;	//File Format Error
-							}
-							else{
-								br.ReadBytes(16);
-								int datas;
-								datas = br.ReadInt32();
-								// -2063400960 is the signed reading of the 0x85030000 written by
-								// Pre_Save_Btn_Click, so the two constants must be changed
-								// together.
-								if(datas != -2063400960){
-									ret = false;	//File Format Error
-								}
-								else{
-									int preName = Marshal.SizeOf(typeof(Preset_Name));
-									// カメラ１台の全データ読込
-									byte[] preNames = new byte[preName];
-									preNames = br.ReadBytes( preName);
-									int sum = 0;
-									for(int j = 0; j < preName -2; j++){
-										sum += preNames[j];
-									}
-									// The record is valid only when the byte sum plus the stored
-									// big-endian word is 0 modulo 0x10000. Example: if the bytes
-									// sum to 0x0123, save stores 0xFEDD and 0x0123 + 0xFEDD =
-									// 0x10000, which becomes 0 when cast to short.
-									if((short)(sum + (preNames[preName - 2] << 8) + preNames[preName - 1]) != 0){
-										ret = false;	//File Format Error
-									}
-									else{
-										// 画面へ表示
-										Pre_CamNo.SelectedIndex = preNames[0];
-										for(int i = 0; i < 10; i++){
-											for(int j = 1; j < 11; j++){
-												byte[] data1 = new byte[9];
-												// Each preset takes 9 bytes after the camera-number
-												// byte, but only 8 are copied, so the ninth byte of
-												// each slot stays zero. Example: row 2, column 3
-												// starts at offset ((2*10)+2)*9+1 = 199.
-												Array.Copy(preNames, ((i * 10) + (j - 1)) * 9 + 1, data1, 0, 8);
-												dataGridView2[j,i].Value = Encoding.ASCII.GetString(data1);
-											}
-										}
-									}
+							// 画面へ表示
+							Pre_CamNo.SelectedIndex = preNames[0];
+							for(int i = 0; i < 10; i++){
+								for(int j = 1; j < 11; j++){
+									byte[] data1 = new byte[9];
+									// Each preset takes 9 bytes after the camera-number
+									// byte, but only 8 are copied, so the ninth byte of
+									// each slot stays zero. Example: row 2, column 3
+									// starts at offset ((2*10)+2)*9+1 = 199.
+									Array.Copy(preNames, ((i * 10) + (j - 1)) * 9 + 1, data1, 0, 8);
+									dataGridView2[j,i].Value = Encoding.ASCII.GetString(data1);
 								}
 							}
 						}
@@ -592,14 +656,7 @@ namespace RP150PCTool {
 			}
 
 			// チェックサム計算
-			int sum = 0;
-			for(int i = 0; i < Marshal.SizeOf(typeof(Preset_Name)) - 2; i++){
-				sum += preNames[i];
-			}
-			// The checksum is stored big-endian as (0x10000 - sum), so the sum plus the stored
-			// word wraps to zero, which is what load checks for.
-			preNames[Marshal.SizeOf(typeof(Preset_Name)) - 2] = (byte)(((0x10000 - sum) & 0xFF00) >> 8);
-			preNames[Marshal.SizeOf(typeof(Preset_Name)) - 1] = (byte)((0x10000 - sum) & 0x00FF);
+			SetSum(preNames);
 
 			//保存先の選択
 			saveSettingFile.Filter = "RP150 Preset Name|*.p15";
@@ -614,22 +671,7 @@ namespace RP150PCTool {
 				BinaryWriter br = new BinaryWriter(fs);
 				try{
 					// 文言の書込
-					byte[] name = new byte[11];
-					Encoding.ASCII.GetBytes("RP150", 0, 5, name, 0);
-					br.Write(name);				// タイトル書込＋ハード4バイト
-					byte data = (byte)0;
-					br.Write(data);				// RP150
-					name = new byte[7];
-					Encoding.ASCII.GetBytes("TOOL_P", 0, 6, name, 0);
-					br.Write(name);				// Tool書込
-					name = new byte[8];
-					Encoding.ASCII.GetBytes("0000000", 0, 7, name, 0);
-					br.Write(name);				// Ver書込
-					name = new byte[16];
-					br.Write(name);
-					uint dat;
-					dat = (uint)0x85030000;
-					br.Write(dat);
+					WriteFileHeader(br, "TOOL_P");
 					// 保管データ書込
 					br.Write(preNames);
 					MessageBox.Show("Write OK.", "RP150 Tool",MessageBoxButtons.OK);
@@ -644,6 +686,80 @@ namespace RP150PCTool {
 					fs.Close();
 				}
 			}
+		}
+
+		//ファイルヘッダ書込（プリセット名・システム設定共通）
+		internal static void WriteFileHeader(BinaryWriter br, string tool){
+			byte[] name = new byte[11];
+			Encoding.ASCII.GetBytes("RP150", 0, 5, name, 0);
+			br.Write(name);				// タイトル書込＋ハード4バイト
+			byte data = (byte)0;
+			br.Write(data);				// RP150
+			name = new byte[7];
+			Encoding.ASCII.GetBytes(tool, 0, 6, name, 0);
+			br.Write(name);				// Tool書込
+			name = new byte[8];
+			Encoding.ASCII.GetBytes("0000000", 0, 7, name, 0);
+			br.Write(name);				// Ver書込
+			name = new byte[16];
+			br.Write(name);
+			uint dat;
+			dat = (uint)0x85030000;
+			br.Write(dat);
+		}
+
+		//ファイルヘッダ確認（プリセット名・システム設定共通）
+		internal static bool ReadFileHeader(BinaryReader br, string tool){
+			byte[] data;
+			data= br.ReadBytes(11);
+			// Load rejects the file unless it begins "RP150", then a type byte, the tool tag,
+			// a version field, 16 skipped bytes and a fixed 32-bit marker, the same order
+			// WriteFileHeader writes them in.
+			if("RP150" != Encoding.ASCII.GetString(data).Substring(0, 5)){
+				return false;	//File Format Error
+			}
+			if(br.ReadByte() == (byte)2){
+				return false;	//File Format Error
+			}
+			data= br.ReadBytes(7);
+			if(tool != Encoding.ASCII.GetString(data).Substring(0, 6)){
+				return false;	//File Format Error
+			}
+			data= br.ReadBytes(8);
+			if("0000000" != Encoding.ASCII.GetString(data).Substring(0, 7)){
+				return false;	//File Format Error
+			}
+			br.ReadBytes(16);
+			int datas;
+			datas = br.ReadInt32();
+			// -2063400960 is the signed reading of the 0x85030000 written by
+			// WriteFileHeader, so the two constants must be changed together.
+			return datas == -2063400960;
+		}
+
+		//チェックサム設定（最後の２バイト）
+		internal static void SetSum(byte[] rec){
+			int sum = 0;
+			for(int i = 0; i < rec.Length - 2; i++){
+				sum += rec[i];
+			}
+			// The checksum is stored big-endian as (0x10000 - sum), so the sum plus the stored
+			// word wraps to zero, which is what load checks for.
+			rec[rec.Length - 2] = (byte)(((0x10000 - sum) & 0xFF00) >> 8);
+			rec[rec.Length - 1] = (byte)((0x10000 - sum) & 0x00FF);
+		}
+
+		//チェックサム確認
+		internal static bool CheckSum(byte[] rec){
+			int sum = 0;
+			for(int j = 0; j < rec.Length -2; j++){
+				sum += rec[j];
+			}
+			// The record is valid only when the byte sum plus the stored
+			// big-endian word is 0 modulo 0x10000. Example: if the bytes
+			// sum to 0x0123, save stores 0xFEDD and 0x0123 + 0xFEDD =
+			// 0x10000, which becomes 0 when cast to short.
+			return (short)(sum + (rec[rec.Length - 2] << 8) + rec[rec.Length - 1]) == 0;
 		}
 
 		private void dataGridView2_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e){
@@ -715,7 +831,7 @@ namespace RP150PCTool {
 			//IPが設定されていないとき
 			if(comboBox.EditingControlDataGridView.CurrentCellAddress.X == 10 &&
 				(string)dataGridView1[1,dataGridView1.CurrentCell.RowIndex].Value == "00:00:00:00:00:00"){
-				comboBox.EditingControlFormattedValue = "";		//空白を表示
+				comboBox.Text = "";		//空白を表示
 			}
 		}
 

@@ -1,6 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 
 namespace RP150PCTool
@@ -201,15 +204,15 @@ namespace RP150PCTool
             DataGridViewComboBoxEditingControl ctrl = (DataGridViewComboBoxEditingControl)sender;
             if (ctrl.EditingControlDataGridView.CurrentCellAddress.X == 13)
             {
-                if (((string)ctrl.EditingControlFormattedValue) != "")
+                if (ctrl.Text != "")
                 {
                     // The swap list shows names like "C007". Characters 1 to 3 give the camera
                     // number, and subtracting 1 gives the row index: "C007" becomes row 6. A row's
                     // list never contains its own name, so dst never equals src.
-                    Camera_Change(ctrl.EditingControlRowIndex,Int32.Parse(((string)ctrl.EditingControlFormattedValue).Substring(1,3))-1);
+                    Camera_Change(ctrl.EditingControlRowIndex,Int32.Parse(ctrl.Text.Substring(1,3))-1);
                     // Clearing the edit text returns the swap cell to the blank entry, so the same
                     // choice can be made again later.
-                    ctrl.EditingControlFormattedValue = "";
+                    ctrl.Text = "";
                 }
             }
             if (ctrl.EditingControlDataGridView.CurrentCellAddress.X == 2)
@@ -310,6 +313,157 @@ namespace RP150PCTool
             }
             // After a reset, slot 1 is the only one set to Serial.
             dataGridView1[2, 0].Value = "Serial";
+        }
+
+        // The Auto IP tab's SAVE puts a camera it found into its assigned row as a network camera.
+        internal void Camera_Set(int no, string name, string mac, string ip1, string ip2, string ip3, string ip4, string port)
+        {
+            dataGridView1[2, no].Value = "Network";
+            dataGridView1[3, no].Value = name;
+            dataGridView1[4, no].Value = mac;
+            dataGridView1[5, no].Value = ip1;
+            dataGridView1[7, no].Value = ip2;
+            dataGridView1[9, no].Value = ip3;
+            dataGridView1[11, no].Value = ip4;
+            dataGridView1[12, no].Value = port;
+        }
+
+        // Writes one Setting_Tbl for each camera C001 to C200, with the user name and password of
+        // the User Auth. tab, behind the same kind of header as the preset name file.
+        internal unsafe void Setting_Save_Btn_Click(object sender, EventArgs e)
+        {
+            saveSettingFile.Filter = "RP150 Setting|*.s15";
+            saveSettingFile.Title = "Save RP150 Setting";
+            if (saveSettingFile.ShowDialog() == DialogResult.Cancel)
+            {
+                return;
+            }
+            if (saveSettingFile.FileName != "")
+            {
+                FileStream fs = (FileStream)saveSettingFile.OpenFile();
+                BinaryWriter br = new BinaryWriter(fs);
+                try
+                {
+                    RP150Tool.WriteFileHeader(br, "TOOL_S");
+                    // CamType is the place of the type in the full list that the first camera offers.
+                    DataGridViewComboBoxCell types = (DataGridViewComboBoxCell)dataGridView1[2, 0];
+                    for (int i = 0; i < 200; i++)
+                    {
+                        Setting_Tbl tbl = new Setting_Tbl();
+                        tbl.CamType = (byte)types.Items.IndexOf(dataGridView1[2, i].Value);
+                        string[] mac = Convert.ToString(dataGridView1[4, i].Value).Split(':');
+                        for (int j = 0; j < 6; j++)
+                        {
+                            tbl.CamMacAddr[j] = Convert.ToByte(mac[j], 16);
+                        }
+                        tbl.CamIpAddr[0] = Convert.ToByte(dataGridView1[5, i].Value);
+                        tbl.CamIpAddr[1] = Convert.ToByte(dataGridView1[7, i].Value);
+                        tbl.CamIpAddr[2] = Convert.ToByte(dataGridView1[9, i].Value);
+                        tbl.CamIpAddr[3] = Convert.ToByte(dataGridView1[11, i].Value);
+                        // The port is stored big-endian after the four octets.
+                        ushort port = Convert.ToUInt16(dataGridView1[12, i].Value);
+                        tbl.CamIpAddr[4] = (byte)(port >> 8);
+                        tbl.CamIpAddr[5] = (byte)(port & 0xFF);
+                        SetText(tbl.CamName, Convert.ToString(dataGridView1[3, i].Value), 8);
+                        SetText(tbl.UserName, f1.UserName[i + 1], 32);
+                        SetText(tbl.UserPass, f1.UserPass[i + 1], 32);
+                        byte[] rec = new byte[sizeof(Setting_Tbl)];
+                        Marshal.Copy((IntPtr)(&tbl), rec, 0, rec.Length);
+                        RP150Tool.SetSum(rec);
+                        br.Write(rec);
+                    }
+                    MessageBox.Show("Write OK.", "RP150 Tool", MessageBoxButtons.OK);
+                }
+                catch
+                {
+                    MessageBox.Show("Write NG.", "RP150 Tool", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    br.Close();
+                    fs.Close();
+                }
+            }
+        }
+
+        // Reads a file written by Setting_Save_Btn_Click. The grid and the user names and passwords
+        // change only when the header and every record's checksum hold.
+        internal unsafe void Setting_Load_Btn_Click(object sender, EventArgs e)
+        {
+            loadSettingFile.Filter = "RP150 Setting|*.s15";
+            loadSettingFile.Title = "Load RP150 Setting";
+            if (loadSettingFile.ShowDialog() == DialogResult.Cancel || loadSettingFile.FileName == "")
+            {
+                return;
+            }
+            Setting_Tbl[] tbls = new Setting_Tbl[200];
+            bool ret;
+            FileStream fs = (FileStream)loadSettingFile.OpenFile();
+            BinaryReader br = new BinaryReader(fs);
+            try
+            {
+                ret = RP150Tool.ReadFileHeader(br, "TOOL_S");
+                for (int i = 0; ret && i < 200; i++)
+                {
+                    byte[] rec = br.ReadBytes(sizeof(Setting_Tbl));
+                    ret = rec.Length == sizeof(Setting_Tbl) && RP150Tool.CheckSum(rec);
+                    fixed (byte* p = rec)
+                    {
+                        if (ret) tbls[i] = *(Setting_Tbl*)p;
+                    }
+                }
+            }
+            catch
+            {
+                ret = false;
+            }
+            finally
+            {
+                br.Close();
+                fs.Close();
+            }
+            if (!ret)
+            {
+                MessageBox.Show("File Format Error.", "RP150 Tool", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            DataGridViewComboBoxCell types = (DataGridViewComboBoxCell)dataGridView1[2, 0];
+            for (int i = 0; i < 200; i++)
+            {
+                Setting_Tbl tbl = tbls[i];
+                dataGridView1[2, i].Value = types.Items[tbl.CamType];
+                dataGridView1[3, i].Value = GetText(tbl.CamName, 9);
+                dataGridView1[4, i].Value = string.Format("{0:X2}:{1:X2}:{2:X2}:{3:X2}:{4:X2}:{5:X2}", tbl.CamMacAddr[0],
+                    tbl.CamMacAddr[1], tbl.CamMacAddr[2], tbl.CamMacAddr[3], tbl.CamMacAddr[4], tbl.CamMacAddr[5]);
+                dataGridView1[5, i].Value = tbl.CamIpAddr[0].ToString();
+                dataGridView1[7, i].Value = tbl.CamIpAddr[1].ToString();
+                dataGridView1[9, i].Value = tbl.CamIpAddr[2].ToString();
+                dataGridView1[11, i].Value = tbl.CamIpAddr[3].ToString();
+                dataGridView1[12, i].Value = ((tbl.CamIpAddr[4] << 8) + tbl.CamIpAddr[5]).ToString();
+                f1.UserName[i + 1] = GetText(tbl.UserName, 33);
+                f1.UserPass[i + 1] = GetText(tbl.UserPass, 33);
+            }
+            f1.UserAuth_Show();
+        }
+
+        private static unsafe void SetText(byte* dst, string s, int len)
+        {
+            byte[] b = Encoding.ASCII.GetBytes(s ?? "");
+            for (int i = 0; i < b.Length && i < len; i++)
+            {
+                dst[i] = b[i];
+            }
+        }
+
+        // The text runs to the first zero byte, within the field.
+        private static unsafe string GetText(byte* src, int len)
+        {
+            int n = 0;
+            while (n < len && src[n] != 0)
+            {
+                n++;
+            }
+            return new string((sbyte*)src, 0, n, Encoding.ASCII);
         }
     }
 }

@@ -12,5 +12,14 @@ namespace RP150PCTool.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("255.255.255.255")]
+        public string RemoteHost {
+            get {
+                return ((string)(this["RemoteHost"]));
+            }
+        }
     }
 }
