@@ -80,9 +80,11 @@ public class AutoIpTests
         for (int i = 0; i < 2; i++)
         {
             Search();
-            Assert.AreEqual("STUDIO-1|00:80:45:00:00:01|127|0|0|1|80", Found(0));
-            Assert.AreEqual("STUDIO-2|00:80:45:00:00:02|127|0|0|2|8080", Found(1));
-            Assert.AreEqual("HALL-A|00:80:45:00:00:03|127|0|0|3|49152", Found(2));
+            // Replies come in no set order.
+            var found = new List<string> { Found(0), Found(1), Found(2) };
+            found.Sort(StringComparer.Ordinal);
+            Assert.AreEqual(new[] { "HALL-A|00:80:45:00:00:03|127|0|0|3|49152",
+                "STUDIO-1|00:80:45:00:00:01|127|0|0|1|80", "STUDIO-2|00:80:45:00:00:02|127|0|0|2|8080" }, found);
             Assert.AreEqual(" |00:00:00:00:00:00|0|0|0|0|80", Found(3));
         }
     }
@@ -91,8 +93,11 @@ public class AutoIpTests
     public void SavePutsAssignedCamerasIntoTheirRows()
     {
         Search();
-        Ui.Pick(grid, 10, 0, "C003");
-        Ui.Pick(grid, 10, 2, "C010");
+        for (int row = 0; row < 3; row++)
+        {
+            if ((string)grid[0, row].Value == "STUDIO-1") Ui.Pick(grid, 10, row, "C003");
+            if ((string)grid[0, row].Value == "HALL-A") Ui.Pick(grid, 10, row, "C010");
+        }
         Ui.Pick(grid, 10, 4, "C020");
         Assert.AreEqual("", grid[10, 4].Value);
         string path = Ui.TempFile(".s15");

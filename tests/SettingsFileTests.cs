@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -9,8 +10,6 @@ public class SettingsFileTests
     RP150Tool form;
     Control setting;
     DataGridView grid;
-    ComboBox camera;
-    TextBox name, pass, retype;
 
     [SetUp]
     public void Open()
@@ -18,10 +17,6 @@ public class SettingsFileTests
         form = Ui.Open();
         setting = Ui.Find<Control>(form, "Setting");
         grid = Ui.Find<DataGridView>(setting, "dataGridView1");
-        camera = Ui.Find<ComboBox>(form, "CAM_No");
-        name = Ui.Find<TextBox>(form, "NewUserName");
-        pass = Ui.Find<TextBox>(form, "NewPass");
-        retype = Ui.Find<TextBox>(form, "ReNewPass");
     }
 
     [TearDown]
@@ -49,20 +44,9 @@ public class SettingsFileTests
         return s;
     }
 
-    void User(int cameraIndex, string user, string password)
+    void User(int camera, string user, string password)
     {
-        camera.SelectedIndex = cameraIndex;
-        name.Text = user;
-        pass.Text = password;
-        retype.Text = password;
-    }
-
-    void ShowsUser(int cameraIndex, string user, string password)
-    {
-        camera.SelectedIndex = cameraIndex;
-        Assert.AreEqual(user, name.Text);
-        Assert.AreEqual(password, pass.Text);
-        Assert.AreEqual(password, retype.Text);
+        Ui.TypeUser(form, camera, user, password, password);
     }
 
     void Click(string button, string dialog, string path, params string[] messages)
@@ -88,7 +72,11 @@ public class SettingsFileTests
         User(4, "", "");
         Ui.Tab(form, 0);
         Click("Setting_Save_Btn", "saveSettingFile", path, "Write OK.");
-        Assert.AreEqual(47 + 200 * 90, new FileInfo(path).Length);
+        byte[] file = File.ReadAllBytes(path);
+        Assert.AreEqual(47 + 200 * 90, file.Length);
+        Assert.AreEqual(new byte[] { 1, 2, 2, 0 }, new[] { file[47], file[47 + 90], file[47 + 180], file[47 + 270] });
+        Assert.AreEqual(new byte[] { 0, 0x80, 0x45, 0xFF, 0xEE, 0xDD, 10, 1, 2, 3, 0xC0, 0x00 },
+            new ArraySegment<byte>(file, 47 + 180 + 1, 12));
         string[] saved = { Row(0), Row(1), Row(2), Row(199) };
 
         Ui.Find<Button>(setting, "Clr_Btn").PerformClick();
@@ -100,9 +88,9 @@ public class SettingsFileTests
         Assert.AreEqual(saved, new[] { Row(0), Row(1), Row(2), Row(199) });
         StringAssert.StartsWith("Serial|", Row(0));
         Ui.Tab(form, 3);
-        ShowsUser(2, "admin2", "pass2222");
-        ShowsUser(3, "admin3", "pass3333");
-        ShowsUser(5, "", "");
+        Assert.AreEqual("admin2|pass2222|pass2222", Ui.ShownUser(form, 2));
+        Assert.AreEqual("admin3|pass3333|pass3333", Ui.ShownUser(form, 3));
+        Assert.AreEqual("||", Ui.ShownUser(form, 5));
     }
 
     [Test]
@@ -116,19 +104,16 @@ public class SettingsFileTests
         Click("Auth_Save_Btn", "saveSettingFile", path, "Write OK.");
         string row1 = Row(1);
 
-        name.Text = "changed";
-        pass.Text = retype.Text = "changed3";
+        User(3, "changed", "changed3");
         User(2, "other", "other222");
         Ui.Find<Button>(setting, "Clr_Btn").PerformClick();
         Click("Auth_Load_Btn", "loadSettingFile", path);
-        Assert.AreEqual("admin2", name.Text);
-        Assert.AreEqual("pass2222", pass.Text);
+        Assert.AreEqual("admin2|pass2222|pass2222", Ui.ShownUser(form, 2));
         Assert.AreEqual(row1, Row(1));
-        ShowsUser(3, "admin3", "pass3333");
+        Assert.AreEqual("admin3|pass3333|pass3333", Ui.ShownUser(form, 3));
 
         string refused = Ui.TempFile(".s15");
-        User(4, "admin4", "pass4444");
-        retype.Text = "pass4445";
+        Ui.TypeUser(form, 4, "admin4", "pass4444", "pass4445");
         Click("Auth_Save_Btn", "saveSettingFile", refused,
             "Password enterd in the \"Retype New Password\" field is incorrect.");
         Assert.IsFalse(File.Exists(refused));

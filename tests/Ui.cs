@@ -90,6 +90,23 @@ static class Ui
         return Run(button.PerformClick, owner, dialogField, path);
     }
 
+    // The User Auth. tab: picks the camera (0 = ALL), then types into its three boxes.
+    public static void TypeUser(RP150Tool form, int camera, string user, string password, string again)
+    {
+        Find<ComboBox>(form, "CAM_No").SelectedIndex = camera;
+        Find<TextBox>(form, "NewUserName").Text = user;
+        Find<TextBox>(form, "NewPass").Text = password;
+        Find<TextBox>(form, "ReNewPass").Text = again;
+    }
+
+    // What the User Auth. tab shows once the camera is picked: "user|password|retyped password".
+    public static string ShownUser(RP150Tool form, int camera)
+    {
+        Find<ComboBox>(form, "CAM_No").SelectedIndex = camera;
+        return Find<TextBox>(form, "NewUserName").Text + "|" + Find<TextBox>(form, "NewPass").Text + "|" +
+            Find<TextBox>(form, "ReNewPass").Text;
+    }
+
     // Opens the editor of a grid cell, as a click on it does.
     public static Control Edit(DataGridView grid, int column, int row)
     {
