@@ -600,7 +600,7 @@ namespace RP150PCTool {
 						// カメラ１台の全データ読込
 						byte[] preNames = new byte[preName];
 						preNames = br.ReadBytes( preName);
-						if(!CheckSum(preNames)){
+						if(!CheckSum(preNames, preName)){
 							ret = false;	//File Format Error
 						}
 						else{
@@ -750,16 +750,18 @@ namespace RP150PCTool {
 		}
 
 		//チェックサム確認
-		internal static bool CheckSum(byte[] rec){
+		// The record's size comes from its struct, so a record cut short by the end of the file
+		// throws here, as the load read it before the check was shared.
+		internal static bool CheckSum(byte[] rec, int size){
 			int sum = 0;
-			for(int j = 0; j < rec.Length -2; j++){
+			for(int j = 0; j < size -2; j++){
 				sum += rec[j];
 			}
 			// The record is valid only when the byte sum plus the stored
 			// big-endian word is 0 modulo 0x10000. Example: if the bytes
 			// sum to 0x0123, save stores 0xFEDD and 0x0123 + 0xFEDD =
 			// 0x10000, which becomes 0 when cast to short.
-			return (short)(sum + (rec[rec.Length - 2] << 8) + rec[rec.Length - 1]) == 0;
+			return (short)(sum + (rec[size - 2] << 8) + rec[size - 1]) == 0;
 		}
 
 		private void dataGridView2_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e){

@@ -406,7 +406,7 @@ namespace RP150PCTool
                 for (int i = 0; ret && i < 200; i++)
                 {
                     byte[] rec = br.ReadBytes(sizeof(Setting_Tbl));
-                    ret = rec.Length == sizeof(Setting_Tbl) && RP150Tool.CheckSum(rec);
+                    ret = RP150Tool.CheckSum(rec, sizeof(Setting_Tbl));
                     fixed (byte* p = rec)
                     {
                         if (ret) tbls[i] = *(Setting_Tbl*)p;
