@@ -1,9 +1,9 @@
 # Builds the program, its stand-ins and the tests; `make test` runs the tests under Xvfb and
 # `make run` starts the program pointed at the camera stand-in on this machine.
 XBUILD = xbuild /nologo /v:minimal
-CAMERAS = CAM:STUDIO-1,00:80:45:00:00:01,127.0.0.1,80 \
-	CAM:STUDIO-2,00:80:45:00:00:02,127.0.0.2,80,8080 \
-	CCU:HALL-A,00:80:45:00:00:03,127.0.0.3,49152
+CAMERAS = CAM:STUDIO-1,02:00:00:00:00:01,127.0.0.1,80 \
+	CAM:STUDIO-2,02:00:00:00:00:02,127.0.0.2,80,8080 \
+	CCU:HALL-A,02:00:00:00:00:03,127.0.0.3,49152
 
 build:
 	$(XBUILD) RP150Tool.csproj

@@ -28,11 +28,11 @@ public class AutoIpTests
         string stub = Path.Combine(Path.GetDirectoryName(typeof(AutoIpTests).Assembly.Location),
             "../../stubs/camera/bin/CameraStub.exe");
         cameras = Process.Start(new ProcessStartInfo("mono", "\"" + stub + "\" " +
-            "CAM:STUDIO-1,00:80:45:00:00:01,127.0.0.1,80 " +
-            "CAM:STUDIO-2,00:80:45:00:00:02,127.0.0.2,80,8080 " +
-            "CAM:STUDIO-2,00:80:45:00:00:02,127.0.0.2,80,8080 " +
-            "NVR:RECORDER,00:80:45:00:00:09,127.0.0.9,80 " +
-            "CCU:HALL-A,00:80:45:00:00:03,127.0.0.3,49152")
+            "CAM:STUDIO-1,02:00:00:00:00:01,127.0.0.1,80 " +
+            "CAM:STUDIO-2,02:00:00:00:00:02,127.0.0.2,80,8080 " +
+            "CAM:STUDIO-2,02:00:00:00:00:02,127.0.0.2,80,8080 " +
+            "NVR:RECORDER,02:00:00:00:00:09,127.0.0.9,80 " +
+            "CCU:HALL-A,02:00:00:00:00:03,127.0.0.3,49152")
             { UseShellExecute = false, RedirectStandardOutput = true });
         cameras.StandardOutput.ReadLine();
         // One form for the fixture: its receiving socket keeps port 10669 while it lives.
@@ -83,8 +83,8 @@ public class AutoIpTests
             // Replies come in no set order.
             var found = new List<string> { Found(0), Found(1), Found(2) };
             found.Sort(StringComparer.Ordinal);
-            Assert.AreEqual(new[] { "HALL-A|00:80:45:00:00:03|127|0|0|3|49152",
-                "STUDIO-1|00:80:45:00:00:01|127|0|0|1|80", "STUDIO-2|00:80:45:00:00:02|127|0|0|2|8080" }, found);
+            Assert.AreEqual(new[] { "HALL-A|02:00:00:00:00:03|127|0|0|3|49152",
+                "STUDIO-1|02:00:00:00:00:01|127|0|0|1|80", "STUDIO-2|02:00:00:00:00:02|127|0|0|2|8080" }, found);
             Assert.AreEqual(" |00:00:00:00:00:00|0|0|0|0|80", Found(3));
         }
     }
@@ -106,14 +106,14 @@ public class AutoIpTests
 
         Control setting = Ui.Find<Control>(form, "Setting");
         var rows = Ui.Find<DataGridView>(setting, "dataGridView1");
-        Assert.AreEqual("Network|STUDIO-1|00:80:45:00:00:01|127|0|0|1|80", Row(rows, 2, 2, 3, 4, 5, 7, 9, 11, 12));
-        Assert.AreEqual("Network|HALL-A|00:80:45:00:00:03|127|0|0|3|49152", Row(rows, 9, 2, 3, 4, 5, 7, 9, 11, 12));
+        Assert.AreEqual("Network|STUDIO-1|02:00:00:00:00:01|127|0|0|1|80", Row(rows, 2, 2, 3, 4, 5, 7, 9, 11, 12));
+        Assert.AreEqual("Network|HALL-A|02:00:00:00:00:03|127|0|0|3|49152", Row(rows, 9, 2, 3, 4, 5, 7, 9, 11, 12));
         Assert.AreEqual("NoAsign", rows[2, 19].Value);
 
         Ui.Tab(form, 0);
         Ui.Find<Button>(setting, "Clr_Btn").PerformClick();
         Assert.IsEmpty(Ui.Click(Ui.Find<Button>(setting, "Setting_Load_Btn"), setting, "loadSettingFile", path));
-        Assert.AreEqual("Network|HALL-A|00:80:45:00:00:03|127|0|0|3|49152", Row(rows, 9, 2, 3, 4, 5, 7, 9, 11, 12));
+        Assert.AreEqual("Network|HALL-A|02:00:00:00:00:03|127|0|0|3|49152", Row(rows, 9, 2, 3, 4, 5, 7, 9, 11, 12));
     }
 }
 
@@ -155,7 +155,7 @@ public class CameraReplyTests
 
     void Reply(byte last, byte[] data)
     {
-        Ui.Call(form, "IPSet_RcvInform", data, new byte[] { 0, 0x80, 0x45, 0, 0, last }, (short)data.Length);
+        Ui.Call(form, "IPSet_RcvInform", data, new byte[] { 0x02, 0, 0, 0, 0, last }, (short)data.Length);
     }
 
     string Listed(int row)
@@ -168,8 +168,8 @@ public class CameraReplyTests
     {
         Reply(1, Data(Entry(0xA8, Name), Entry(0xA0, Ip), Entry(0x25, 0, 80), Entry(0xC0, 0x1F, 0x90)));
         Reply(2, Data(Entry(0xA8, Name), Entry(0xA0, Ip), Entry(0x25, 0, 81), Entry(0xC0, 0, 0)));
-        Assert.AreEqual("ONE|00:80:45:00:00:01|7|8080", Listed(0));
-        Assert.AreEqual("ONE|00:80:45:00:00:02|7|81", Listed(1));
+        Assert.AreEqual("ONE|02:00:00:00:00:01|7|8080", Listed(0));
+        Assert.AreEqual("ONE|02:00:00:00:00:02|7|81", Listed(1));
     }
 
     [Test]
@@ -191,8 +191,8 @@ public class CameraReplyTests
         Reply(5, data);
         Reply(5, data);
         Reply(6, data);
-        Assert.AreEqual("ONE|00:80:45:00:00:05|7|80", Listed(0));
-        Assert.AreEqual("ONE|00:80:45:00:00:06|7|80", Listed(1));
+        Assert.AreEqual("ONE|02:00:00:00:00:05|7|80", Listed(0));
+        Assert.AreEqual("ONE|02:00:00:00:00:06|7|80", Listed(1));
         Assert.AreEqual(" |00:00:00:00:00:00|0|80", Listed(2));
     }
 }

@@ -111,8 +111,8 @@ public class SettingTabTests
     void Fill()
     {
         Ui.Find<Button>(setting, "Clr_Btn").PerformClick();
-        Row(1, "Network", "STUDIO-1", "00:80:45:0A:0B:0C", "2", "80");
-        Row(2, "Network", "HALL", "00:80:45:FF:EE:DD", "3", "49152");
+        Row(1, "Network", "STUDIO-1", "02:00:00:0A:0B:0C", "2", "80");
+        Row(2, "Network", "HALL", "02:00:00:FF:EE:DD", "3", "49152");
     }
 
     [Test]
@@ -129,7 +129,7 @@ public class SettingTabTests
         byte[] file = File.ReadAllBytes(path);
         Assert.AreEqual(47 + 200 * 90, file.Length);
         Assert.AreEqual(new byte[] { 1, 2, 2, 0 }, new[] { file[47], file[47 + 90], file[47 + 180], file[47 + 270] });
-        Assert.AreEqual(new byte[] { 0, 0x80, 0x45, 0xFF, 0xEE, 0xDD, 10, 1, 2, 3, 0xC0, 0x00 },
+        Assert.AreEqual(new byte[] { 0x02, 0, 0, 0xFF, 0xEE, 0xDD, 10, 1, 2, 3, 0xC0, 0x00 },
             new ArraySegment<byte>(file, 47 + 180 + 1, 12));
         string[] saved = { Row(0), Row(1), Row(2), Row(199) };
 

@@ -3,7 +3,7 @@
 // the command line, answers to the sender's address at port 10669 the way a camera would.
 //
 //   mono CameraStub.exe NAME,MAC,IP,PORT[,PORT2] ...
-//   e.g. CAM:STUDIO-1,00:80:45:00:00:01,127.0.0.1,80  CCU:HALL,00:80:45:00:00:02,127.0.0.2,80,8080
+//   e.g. CAM:STUDIO-1,02:00:00:00:00:01,127.0.0.1,80  CCU:HALL,02:00:00:00:00:02,127.0.0.2,80,8080
 //
 // A packet is taken only when its header carries the identifier and its last two bytes hold the
 // checksum (the byte sum of the rest plus 1, big-endian). Each reply is the request's 48-byte
