@@ -471,6 +471,7 @@ namespace RP150PCTool {
 			dataGridViewCellStyle15.SelectionForeColor = System.Drawing.Color.Black;
 			this.Pre_No10.DefaultCellStyle = dataGridViewCellStyle15;
 			this.Pre_No10.HeaderText = "10";
+			this.Pre_No10.MaxInputLength = 8;
 			this.Pre_No10.Name = "Pre_No10";
 			this.Pre_No10.Resizable = System.Windows.Forms.DataGridViewTriState.False;
 			this.Pre_No10.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;

@@ -185,16 +185,21 @@ namespace RP150PCTool {
 		private void NetworkSearchStart(object sender, EventArgs e){
 			if(!ChkEth){
 				//自身のアダプタと送受信ソケットの準備
-				GetLocalPhysicalAddress(ref mac, ref ipad);
+				if(!GetLocalPhysicalAddress(ref mac, ref ipad)){
+					return;
+				}
 				remoteHost = Properties.Settings.Default.RemoteHost;
 				ipssnd = new UdpClient();
 				ipssnd.EnableBroadcast = true;
 				ipsrcv = new UdpClient(localPort);
 				ChkEth = true;
 			}
-			// The count is reset before sending so that replies fill the grid from row 0. Rows
-			// from an earlier search are overwritten but not cleared.
+			// The count and the rows are reset before sending so that replies fill the grid from
+			// row 0 and no row of an earlier search stays.
 			CamCnt = 0;
+			for(int i = 0; i < 200; i++){
+				dataGridView1.Rows[i].SetValues(" ", "00:00:00:00:00:00", "0", ".", "0", ".", "0", ".", "0", "80", "");
+			}
 			IPSet_Lookup();
 			ipsrcv.BeginReceive(new AsyncCallback(ReceiveCallback), ipsrcv);
 		}
@@ -354,7 +359,7 @@ namespace RP150PCTool {
 		}
 
 		//自身のIPアドレス・MACアドレスの取得
-		public void GetLocalPhysicalAddress(ref byte[] macad, ref byte[] ipadd){
+		public bool GetLocalPhysicalAddress(ref byte[] macad, ref byte[] ipadd){
 			//自身のIPアドレスを取得
 			NetworkInterface[] adapters = NetworkInterface.GetAllNetworkInterfaces();
 			var net = new NetworkSelect();
@@ -388,9 +393,15 @@ namespace RP150PCTool {
 				no = net.comboBox1.SelectedIndex;
 			}
 			// The arrays hold 10 entries, so more than 10 active adapters would overflow them. If
-			// no adapter is found, entry 0 is null.
+			// no adapter is found, or the chosen one has no IPv4 address, there is nothing to search from.
+			if(macAddress[no] == null || ipAddress[no] == null){
+				MessageBox.Show("No wired network adapter with an IPv4 address.", "RP150 Tool",
+					MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return false;
+			}
 			macad = macAddress[no].GetAddressBytes();
 			ipadd = ipAddress[no].GetAddressBytes();
+			return true;
 		}
 
 		//チェックサム計算
@@ -625,6 +636,7 @@ namespace RP150PCTool {
 					return;
 				}
 				catch{
+					MessageBox.Show("File Format Error.", "RP150 Tool",MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
 				}
 				finally{

@@ -147,8 +147,12 @@ namespace RP150PCTool
                     }
                     r.X -= 1;
                     r.Y -= 1;
-                    e.Graphics.FillRectangle(new SolidBrush(e.CellStyle.BackColor), r);
-                    e.Graphics.DrawRectangle(new Pen(d.GridColor), r);
+                    using (SolidBrush b = new SolidBrush(e.CellStyle.BackColor))
+                    using (Pen p = new Pen(d.GridColor))
+                    {
+                        e.Graphics.FillRectangle(b, r);
+                        e.Graphics.DrawRectangle(p, r);
+                    }
                     TextRenderer.DrawText(e.Graphics, c.FormattedValue.ToString(), e.CellStyle.Font, r, e.CellStyle.ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
                     e.Handled = true;
                 }

@@ -65,7 +65,10 @@ public class AutoIpTests
     void Search()
     {
         Ui.Tab(form, 1);
+        // Rows 2 and 3 as an earlier search that found four cameras left them.
         grid[0, 2].Value = "OLD";
+        grid[0, 3].Value = "OLD";
+        grid[10, 3].Value = "C005";
         Ui.Find<Button>(form, "Search").PerformClick();
         var watch = Stopwatch.StartNew();
         while (watch.ElapsedMilliseconds < 3000)
@@ -85,7 +88,7 @@ public class AutoIpTests
             found.Sort(StringComparer.Ordinal);
             Assert.AreEqual(new[] { "HALL-A|02:00:00:00:00:03|127|0|0|3|49152",
                 "STUDIO-1|02:00:00:00:00:01|127|0|0|1|80", "STUDIO-2|02:00:00:00:00:02|127|0|0|2|8080" }, found);
-            Assert.AreEqual(" |00:00:00:00:00:00|0|0|0|0|80", Found(3));
+            Assert.AreEqual(" |00:00:00:00:00:00|0|0|0|0|80|", Found(3) + "|" + grid[10, 3].Value);
         }
     }
 
