@@ -306,20 +306,20 @@ namespace RP150PCTool {
 
 		//ArrayListデータ設定
 		private void IPSet_RcvInform(byte[] data, byte[] mac, Int16 length){
-			byte[] pDatAdd;
-			byte[] pDatAdd1;
-			byte[] pDatAdd2;
-			byte[] pDatAdd3;
-			pDatAdd = IPSet_GetDataInf(data, length, 0xA0);
-			pDatAdd1 = IPSet_GetDataInf(data, length, 0x25);
-			pDatAdd2 = IPSet_GetDataInf(data, length, 0xC0);
-			pDatAdd3 = IPSet_GetDataInf(data, length, 0xA8);
+			byte[] ipData;
+			byte[] portData;
+			byte[] preferredPortData;
+			byte[] nameData;
+			ipData = IPSet_GetDataInf(data, length, 0xA0);
+			portData = IPSet_GetDataInf(data, length, 0x25);
+			preferredPortData = IPSet_GetDataInf(data, length, 0xC0);
+			nameData = IPSet_GetDataInf(data, length, 0xA8);
 			// A reply is ignored when it has no 0xA8 name or no 0xA0 entry of at least 4 bytes,
 			// since the name and the IP bytes are both needed for a row.
-			if (pDatAdd3 == null) return;
-			if (pDatAdd == null || pDatAdd.Length < 4) return;
+			if (nameData == null) return;
+			if (ipData == null || ipData.Length < 4) return;
 
-			string name = Encoding.ASCII.GetString(pDatAdd3);
+			string name = Encoding.ASCII.GetString(nameData);
 			// Only names starting with "CAM" or "CCU" are listed. The first 4 characters are
 			// removed before the name is shown.
 			if (name.IndexOf("CAM") == 0 || name.IndexOf("CCU") == 0){
@@ -337,21 +337,21 @@ namespace RP150PCTool {
 					int port;
 					// The port from code 0xC0 is used when it is present and not zero. Otherwise
 					// code 0x25 is used, and if neither is present the reply is dropped.
-					if((pDatAdd2 != null) && (pDatAdd2.Length >= 2) && ((pDatAdd2[0] << 8) + pDatAdd2[1]) != 0){
-						port = (pDatAdd2[0] << 8) + pDatAdd2[1];
+					if((preferredPortData != null) && (preferredPortData.Length >= 2) && ((preferredPortData[0] << 8) + preferredPortData[1]) != 0){
+						port = (preferredPortData[0] << 8) + preferredPortData[1];
 					}
-					else if((pDatAdd1 != null) && (pDatAdd1.Length >= 2)){
-						port = (pDatAdd1[0] << 8) + pDatAdd1[1];
+					else if((portData != null) && (portData.Length >= 2)){
+						port = (portData[0] << 8) + portData[1];
 					}
 					else{
 						return;
 					}
 					dataGridView1[0, CamCnt].Value = name.Length > 4 ? name.Substring(4) : "";
 					dataGridView1[1, CamCnt].Value = strMac;
-					dataGridView1[2, CamCnt].Value = pDatAdd[0].ToString("D");
-					dataGridView1[4, CamCnt].Value = pDatAdd[1].ToString("D");
-					dataGridView1[6, CamCnt].Value = pDatAdd[2].ToString("D");
-					dataGridView1[8, CamCnt].Value = pDatAdd[3].ToString("D");
+					dataGridView1[2, CamCnt].Value = ipData[0].ToString("D");
+					dataGridView1[4, CamCnt].Value = ipData[1].ToString("D");
+					dataGridView1[6, CamCnt].Value = ipData[2].ToString("D");
+					dataGridView1[8, CamCnt].Value = ipData[3].ToString("D");
 					dataGridView1[9, CamCnt].Value = port.ToString("D");
 					CamCnt++;
 				}
@@ -423,10 +423,10 @@ namespace RP150PCTool {
 			int sLen;
 			ushort wSum;
 
-			byte[] ip = new byte[10];
+			byte[] clientMac = new byte[10];
 
 			wOP = 1;
-			if (IPSet_MakePacketHeader(ref sb, 0x0D00, ip, wOP) == false){
+			if (IPSet_MakePacketHeader(ref sb, 0x0D00, clientMac, wOP) == false){
 				return;
 			}
 			// Bytes 48 and 49 are set after the header, and the checksum covers bytes 0 to 49. It
@@ -607,11 +607,11 @@ namespace RP150PCTool {
 						ret = false;	//File Format Error
 					}
 					else{
-						int preName = Marshal.SizeOf(typeof(Preset_Name));
+						int preNameSize = Marshal.SizeOf(typeof(Preset_Name));
 						// カメラ１台の全データ読込
-						byte[] preNames = new byte[preName];
-						preNames = br.ReadBytes( preName);
-						if(!CheckSum(preNames, preName)){
+						byte[] preNames = new byte[preNameSize];
+						preNames = br.ReadBytes( preNameSize);
+						if(!CheckSum(preNames, preNameSize)){
 							ret = false;	//File Format Error
 						}
 						else{
@@ -680,12 +680,12 @@ namespace RP150PCTool {
 			if (saveSettingFile.FileName != ""){
 				//ファイルストリームを取得
 				FileStream fs = (FileStream)saveSettingFile.OpenFile();
-				BinaryWriter br = new BinaryWriter(fs);
+				BinaryWriter bw = new BinaryWriter(fs);
 				try{
 					// 文言の書込
-					WriteFileHeader(br, "TOOL_P");
+					WriteFileHeader(bw, "TOOL_P");
 					// 保管データ書込
-					br.Write(preNames);
+					bw.Write(preNames);
 					MessageBox.Show("Write OK.", "RP150 Tool",MessageBoxButtons.OK);
 					return;
 				}
@@ -694,30 +694,30 @@ namespace RP150PCTool {
 					return;
 				}
 				finally{
-					br.Close();
+					bw.Close();
 					fs.Close();
 				}
 			}
 		}
 
 		//ファイルヘッダ書込（プリセット名・システム設定共通）
-		internal static void WriteFileHeader(BinaryWriter br, string tool){
+		internal static void WriteFileHeader(BinaryWriter bw, string tool){
 			byte[] name = new byte[11];
 			Encoding.ASCII.GetBytes("RP150", 0, 5, name, 0);
-			br.Write(name);				// タイトル書込＋ハード4バイト
+			bw.Write(name);				// タイトル書込＋ハード4バイト
 			byte data = (byte)0;
-			br.Write(data);				// RP150
+			bw.Write(data);				// RP150
 			name = new byte[7];
 			Encoding.ASCII.GetBytes(tool, 0, 6, name, 0);
-			br.Write(name);				// Tool書込
+			bw.Write(name);				// Tool書込
 			name = new byte[8];
 			Encoding.ASCII.GetBytes("0000000", 0, 7, name, 0);
-			br.Write(name);				// Ver書込
+			bw.Write(name);				// Ver書込
 			name = new byte[16];
-			br.Write(name);
+			bw.Write(name);
 			uint dat;
 			dat = (uint)0x85030000;
-			br.Write(dat);
+			bw.Write(dat);
 		}
 
 		//ファイルヘッダ確認（プリセット名・システム設定共通）

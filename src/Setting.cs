@@ -10,7 +10,7 @@ namespace RP150PCTool
 {
     public partial class Setting : UserControl
     {
-        private RP150Tool f1;
+        private RP150Tool mainForm;
         DataGridViewComboBoxEditingControl dataGridViewComboBox;
     //---------------------------------------------------------------------------
 
@@ -37,14 +37,14 @@ namespace RP150PCTool
             unsafe
             {
                 InitializeComponent();
-                f1 = f;
+                mainForm = f;
                 for (int i = 0; i < 200; i++)
                 {
                     // For example, row 25 gets group "3" and camera "C026".
-                    string s = ((i / 10) + 1).ToString("D");
-                    string s1 = "C" + (i + 1).ToString("D3");
+                    string group = ((i / 10) + 1).ToString("D");
+                    string camNo = "C" + (i + 1).ToString("D3");
 
-                    dataGridView1.Rows.Add(s, s1, "NoAsign", " ", "00:00:00:00:00:00", "0", ".", "0", ".", "0", ".", "0", "80");
+                    dataGridView1.Rows.Add(group, camNo, "NoAsign", " ", "00:00:00:00:00:00", "0", ".", "0", ".", "0", ".", "0", "80");
 
                     // Serial control is offered only for the first five cameras. Every other slot
                     // can only be unassigned or on the network.
@@ -65,8 +65,8 @@ namespace RP150PCTool
                     {
                         if (i != j)
                         {
-                            s1 = "C" + (j + 1).ToString("D3");
-                            ((DataGridViewComboBoxCell)dataGridView1[13, i]).Items.Add(s1);
+                            camNo = "C" + (j + 1).ToString("D3");
+                            ((DataGridViewComboBoxCell)dataGridView1[13, i]).Items.Add(camNo);
                         }
                     }
                 }
@@ -345,10 +345,10 @@ namespace RP150PCTool
             if (saveSettingFile.FileName != "")
             {
                 FileStream fs = (FileStream)saveSettingFile.OpenFile();
-                BinaryWriter br = new BinaryWriter(fs);
+                BinaryWriter bw = new BinaryWriter(fs);
                 try
                 {
-                    RP150Tool.WriteFileHeader(br, "TOOL_S");
+                    RP150Tool.WriteFileHeader(bw, "TOOL_S");
                     // CamType is the place of the type in the full list that the first camera offers.
                     DataGridViewComboBoxCell types = (DataGridViewComboBoxCell)dataGridView1[2, 0];
                     for (int i = 0; i < 200; i++)
@@ -369,12 +369,12 @@ namespace RP150PCTool
                         tbl.CamIpAddr[4] = (byte)(port >> 8);
                         tbl.CamIpAddr[5] = (byte)(port & 0xFF);
                         SetText(tbl.CamName, Convert.ToString(dataGridView1[3, i].Value), 8);
-                        SetText(tbl.UserName, f1.UserName[i + 1], 32);
-                        SetText(tbl.UserPass, f1.UserPass[i + 1], 32);
+                        SetText(tbl.UserName, mainForm.UserName[i + 1], 32);
+                        SetText(tbl.UserPass, mainForm.UserPass[i + 1], 32);
                         byte[] rec = new byte[sizeof(Setting_Tbl)];
                         Marshal.Copy((IntPtr)(&tbl), rec, 0, rec.Length);
                         RP150Tool.SetSum(rec);
-                        br.Write(rec);
+                        bw.Write(rec);
                     }
                     MessageBox.Show("Write OK.", "RP150 Tool", MessageBoxButtons.OK);
                 }
@@ -384,7 +384,7 @@ namespace RP150PCTool
                 }
                 finally
                 {
-                    br.Close();
+                    bw.Close();
                     fs.Close();
                 }
             }
@@ -444,10 +444,10 @@ namespace RP150PCTool
                 dataGridView1[9, i].Value = tbl.CamIpAddr[2].ToString();
                 dataGridView1[11, i].Value = tbl.CamIpAddr[3].ToString();
                 dataGridView1[12, i].Value = ((tbl.CamIpAddr[4] << 8) + tbl.CamIpAddr[5]).ToString();
-                f1.UserName[i + 1] = GetText(tbl.UserName, 33);
-                f1.UserPass[i + 1] = GetText(tbl.UserPass, 33);
+                mainForm.UserName[i + 1] = GetText(tbl.UserName, 33);
+                mainForm.UserPass[i + 1] = GetText(tbl.UserPass, 33);
             }
-            f1.UserAuth_Show();
+            mainForm.UserAuth_Show();
         }
 
         private static unsafe void SetText(byte* dst, string s, int len)
