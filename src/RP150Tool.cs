@@ -50,7 +50,7 @@ namespace RP150PCTool {
 				// The menu item added in the constructor has command ID 0, so WParam 0 selects it.
 				// Every message is still passed on to the base class.
 				if ((int)m.WParam == 0){// メニュー選択を判定
-					MessageBox.Show("AW-RP150 Setup Software Version " + Application.ProductVersion.ToString() +
+					MessageBox.Show("AW-RP150 Setup Software Version " + Application.ProductVersion +
 						"\r\n(c)Sample Devices Co., Ltd. 2018", "AW-RP150 Setup Software", MessageBoxButtons.OK,
 						MessageBoxIcon.Asterisk);
 				}
@@ -152,7 +152,6 @@ namespace RP150PCTool {
 					r = e.CellBounds;
 					r.Width = 136;
 					r.Height -= 2;
-					r.X = r.X;
 					r.Y += 1;
 					// ColumnHeaderの背景色で塗りつぶす
 					using(SolidBrush b = new SolidBrush(dataGridView1.ColumnHeadersDefaultCellStyle.BackColor)){
@@ -373,7 +372,7 @@ namespace RP150PCTool {
 					Description[idx] = n.Description;
 					foreach(UnicastIPAddressInformation ip in n.GetIPProperties().UnicastAddresses) {
 						//IPv4フィルタ
-						if(ip.Address.AddressFamily.ToString() == "InterNetwork"){
+						if(ip.Address.AddressFamily == AddressFamily.InterNetwork){
 							ipAddress[idx] = ip.Address;
 						}
 					}
@@ -609,8 +608,7 @@ namespace RP150PCTool {
 					else{
 						int preNameSize = Marshal.SizeOf(typeof(Preset_Name));
 						// カメラ１台の全データ読込
-						byte[] preNames = new byte[preNameSize];
-						preNames = br.ReadBytes( preNameSize);
+						byte[] preNames = br.ReadBytes( preNameSize);
 						if(!CheckSum(preNames, preNameSize)){
 							ret = false;	//File Format Error
 						}
@@ -705,7 +703,7 @@ namespace RP150PCTool {
 			byte[] name = new byte[11];
 			Encoding.ASCII.GetBytes("RP150", 0, 5, name, 0);
 			bw.Write(name);				// タイトル書込＋ハード4バイト
-			byte data = (byte)0;
+			byte data = 0;
 			bw.Write(data);				// RP150
 			name = new byte[7];
 			Encoding.ASCII.GetBytes(tool, 0, 6, name, 0);
@@ -716,7 +714,7 @@ namespace RP150PCTool {
 			name = new byte[16];
 			bw.Write(name);
 			uint dat;
-			dat = (uint)0x85030000;
+			dat = 0x85030000;
 			bw.Write(dat);
 		}
 
@@ -742,11 +740,9 @@ namespace RP150PCTool {
 				return false;	//File Format Error
 			}
 			br.ReadBytes(16);
-			int datas;
-			datas = br.ReadInt32();
 			// -2063400960 is the signed reading of the 0x85030000 written by
 			// WriteFileHeader, so the two constants must be changed together.
-			return datas == -2063400960;
+			return br.ReadInt32() == -2063400960;
 		}
 
 		//チェックサム設定（最後の２バイト）

@@ -99,7 +99,7 @@ namespace RP150PCTool
                     DataGridView d = (DataGridView)sender;
                     r = e.CellBounds;
                     r.Width = 136;
-                    r.Height -= -2;
+                    r.Height += 2;
                     r.X -= 1;
                     r.Y += 1;
                     using (SolidBrush brush = new SolidBrush(dataGridView1.ColumnHeadersDefaultCellStyle.BackColor))
